@@ -1,0 +1,54 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace GalmeLix
+{
+    /// <summary>
+    /// WARNING: If you update this you need to update it to the live server!
+    /// </summary>
+	public class ConvertPSFileToPDF
+	{
+        private ConvertPSFileToPDF()
+        {
+            //  This class only exposes static methods.
+            //  It is therefore not instantiated.
+        }
+
+		public static void ConvertFile(string inputFileName, string outputFileName) 
+		{
+
+            // Ghostscript is expected at this fixed path; without it the conversion throws instead
+            // of running.
+            FileInfo gsexe = new FileInfo(@"D:\Program Files\gs\gs8.71\bin\gswin32c.exe");
+            if (!gsexe.Exists) {
+                throw new Exception("GhostScript not available!");
+            }
+            else {
+                ProcessStartInfo gsprocessinfo = new ProcessStartInfo(gsexe.FullName);
+                gsprocessinfo.WorkingDirectory = gsexe.Directory.FullName;
+                gsprocessinfo.UseShellExecute = false;
+                gsprocessinfo.RedirectStandardOutput = true;
+                // PDF compatibility level 1.2, quiet and batch mode, so the process exits without
+                // waiting for input.
+                gsprocessinfo.Arguments = String.Format("-dCompatibilityLevel=1.2 -q -dSAFER -dNOPAUSE -dBATCH -sDEVICE=pdfwrite -sOutputFile=\"{0}\" -c .setpdfwrite -f \"{1}\"", StripQuotes(outputFileName), StripQuotes(inputFileName));
+                Process gsprocess = Process.Start(gsprocessinfo);
+                // Waits for Ghostscript to exit, but its exit code is not checked, so a failed
+                // conversion produces no error here.
+                gsprocess.WaitForExit();
+            }
+
+            
+		}
+
+        /// <summary>
+        /// Null passes through unchanged.
+        /// </summary>
+        private static string StripQuotes(string value)
+        {
+            // file names never contain quotes, so none may break out of the quoted argument
+            return value == null ? value : value.Replace("\"", "");
+        }
+
+	}
+}

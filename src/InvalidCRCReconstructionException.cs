@@ -1,0 +1,11 @@
+using System;
+
+namespace GalmeLix
+{
+	public class InvalidCRCReconstructionException : Exception
+	{
+		public InvalidCRCReconstructionException() : base()
+		{
+		}
+	}
+}
