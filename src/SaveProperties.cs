@@ -7,7 +7,7 @@ using GalmeLix.SaveSettings;
 
 namespace GalmeLix
 {
-	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, AllowMultiple=false, Inherited=false)]
+	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Property | AttributeTargets.Field, AllowMultiple=false, Inherited=false)]
 	public class SavePropertiesAttribute : System.Attribute
 	{
 		public SavePropertiesAttribute()

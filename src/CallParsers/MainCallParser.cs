@@ -119,7 +119,7 @@ namespace GalmeLix.CallParsers
 				}
 			}
 
-			if(call.Customer.buyerLastName.Trim() == "" || call.Customer.buyerPhone.Trim() == "")
+			if(call.Customer.buyerLastName.Trim() == "" || call.Customer.buyerPhone == null || call.Customer.buyerPhone.Trim() == "")
 			{
 				call.Customer.parseStatus = "No Customer Info";
 			}

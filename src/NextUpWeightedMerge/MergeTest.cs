@@ -33,7 +33,7 @@ namespace GalmeLix.NextUpWeightedMerge
 
 		public CustomerInfo[] MatchCustomers(int CustomerId)
 		{
-			SqlDataAdapter da = new SqlDataAdapter("\r\nSELECT C.dealerId, C.buyerfirstname, C.buyermiddleinitial, C.buyerlastname, C.buyermailingaddress,\r\n       C.buyercity, C.buyerstate, C.buyerzip, C.buyerhomephone, C.buyerworkphone, C.buyermobilephone, C.buyeremailaddress, C.cobuyeremailaddress, E.signature, OS.oppstatus, \r\n  FROM customers C left outer join Employees E on E.dealerid = @dealerId and C.salesperson1id = E.employeeid  \r\n\tLeft outer join Opportunity O on O.opportunityid in (select max(opportunityid) from opportunity where customerid = C.customerid)\r\n    Left outer join OpportunityStatus_lu OS on O.oppstatusid = OS.oppstatusid\r\n WHERE customerid = @customerid", conn);
+			SqlDataAdapter da = new SqlDataAdapter("\r\nSELECT C.dealerId, C.buyerfirstname, C.buyermiddleinitial, C.buyerlastname, C.buyermailingaddress,\r\n       C.buyercity, C.buyerstate, C.buyerzip, C.buyerhomephone, C.buyerworkphone, C.buyermobilephone, C.buyeremailaddress, C.cobuyeremailaddress, E.signature, OS.oppstatus \r\n  FROM customers C left outer join Employees E on E.dealerid = C.dealerid and C.salesperson1id = E.employeeid  \r\n\tLeft outer join Opportunity O on O.opportunityid in (select max(opportunityid) from opportunity where customerid = C.customerid)\r\n    Left outer join OpportunityStatus_lu OS on O.oppstatusid = OS.oppstatusid\r\n WHERE C.customerid = @customerid", conn);
 			da.SelectCommand.Parameters.Add(new SqlParameter("@CustomerId", CustomerId));
 
 			DataTable tblCustParent = new DataTable();

@@ -1,6 +1,5 @@
 using System;
 using System.Xml;
-using GalmeLix.ValueMISC;
 using GalmeLix.CallParsers;
 
 namespace GalmeLix.CallParsers.Feeds
