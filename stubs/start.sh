@@ -43,4 +43,13 @@ conn="Data Source=127.0.0.1,$TDS_PORT;Initial Catalog=galmelix;User ID=sa;Passwo
 csharp -e "var key = Microsoft.Win32.Registry.CurrentConfig.CreateSubKey(@\"Software\\Zenvoria\\Connection Strings\");
 foreach (var name in new[] { \"Production\", \"Testing\", \"Development\" }) key.SetValue(name, \"$conn\"); key.Close();"
 
-echo "stand-ins started: SQL Server on 127.0.0.1:$TDS_PORT"
+dotnet build -v q -nologo "$root/stubs/RemoteFileProcessor" -o "$run/fileprocessor" > "$run/fileprocessor-build.log"
+nohup mono "$run/fileprocessor/RemoteFileProcessor.exe" > "$run/fileprocessor.log" 2>&1 &
+echo $! > "$run/fileprocessor.pid"
+wait_port 65100
+
+nohup python3 "$root/stubs/signin_server.py" "$SIGNIN_PORT" > "$run/signin.log" 2>&1 &
+echo $! > "$run/signin.pid"
+wait_port "$SIGNIN_PORT"
+
+echo "stand-ins started: SQL Server on 127.0.0.1:$TDS_PORT, file processor on 65100, sign-in on $SIGNIN_PORT"

@@ -1,0 +1,103 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Text;
+using GalmeLix.AsposeProducts;
+using Xunit;
+
+namespace GalmeLix.Tests
+{
+    public class ConvertPSFileToPDFTests
+    {
+        [Fact]
+        public void ConvertsPostScriptToPdfThroughGhostscript()
+        {
+            // Under Mono the Windows path is a file of that very name in the working folder.
+            File.Delete(@"D:\Program Files\gs\gs8.71\bin\gswin32c.exe");
+            string ps = Path.GetTempFileName() + ".ps";
+            string pdf = Path.GetTempFileName() + ".pdf";
+            File.WriteAllText(ps, "%!PS\n/Helvetica findfont 24 scalefont setfont\n72 700 moveto\n(Hello from GalmeLix) show\nshowpage\n");
+
+            Exception missing = Assert.Throws<Exception>(() => ConvertPSFileToPDF.ConvertFile(ps, pdf));
+            Assert.Equal("GhostScript not available!", missing.Message);
+
+            Process.Start("bash", "\"" + Path.Combine(Repo.Root, "stubs", "ghostscript", "install.sh") + "\"").WaitForExit();
+            ConvertPSFileToPDF.ConvertFile(ps, pdf);
+
+            ProcessStartInfo text = new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+            Process reader = Process.Start(text);
+            Assert.Contains("Hello from GalmeLix", reader.StandardOutput.ReadToEnd());
+        }
+    }
+
+    public class RemoteFileProcessClientTests
+    {
+        [Fact]
+        public void ProcessesFilesOnTheRemoteProcessor()
+        {
+            RemoteFileProcessClient client = new RemoteFileProcessClient();
+            byte[] file = Encoding.ASCII.GetBytes("%PDF-1.4 form");
+
+            Assert.Equal(file, client.ProcessFile("form.pdf", "Form Fill", file));
+            Assert.Equal(new byte[] { 7 }, client.ProcessFile("data.xml", "datapoints", new byte[] { 7 }));
+        }
+    }
+
+    public class CreatePowersalesCookieTests
+    {
+        [Fact]
+        public void SignsInAndKeepsTheSessionCookie()
+        {
+            string server = "http://127.0.0.1:18080";
+
+            CookieContainer cookies = CreatePowersalesCookie.CreateCookie(server, "D42", "sam", "secret");
+
+            Cookie session = cookies.GetCookies(new Uri(server))["PowerSalesSession"];
+            Assert.Equal("user=sam&dealer=D42", session.Value);
+        }
+    }
+
+    public class SetLicensesTests
+    {
+        [Fact]
+        public void LicenceIsRefused()
+        {
+            Assert.Throws<InvalidOperationException>(() => SetLicenses.License());
+        }
+    }
+
+    public class ZenvoriaDataTests
+    {
+        [Fact]
+        public void CreatedAloneOrInAContainerAndDisposed()
+        {
+            Container container = new Container();
+            ZenvoriaData.Data inContainer = new ZenvoriaData.Data(container);
+            bool disposed = false;
+            inContainer.Disposed += delegate { disposed = true; };
+            Assert.Same(inContainer, container.Components[0]);
+
+            container.Dispose();
+            Assert.True(disposed);
+
+            ZenvoriaData.Data alone = new ZenvoriaData.Data();
+            alone.Dispose();
+        }
+    }
+
+    static class Repo
+    {
+        public static string Root
+        {
+            get
+            {
+                DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                while (!Directory.Exists(Path.Combine(dir.FullName, "stubs")))
+                    dir = dir.Parent;
+                return dir.FullName;
+            }
+        }
+    }
+}

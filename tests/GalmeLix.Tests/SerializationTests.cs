@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using GalmeLix.Email;
+using Xunit;
+
+namespace GalmeLix.Tests
+{
+    public class CompressionTests
+    {
+        [Fact]
+        public void ZipThenUnzipGivesTheBytesBack()
+        {
+            byte[] data = System.Text.Encoding.UTF8.GetBytes(new string('x', 5000) + "end");
+
+            byte[] zipped = Compression.ZipDataFromStream(new MemoryStream(data));
+
+            Assert.True(zipped.Length < data.Length);
+            Assert.Equal(data, Compression.GetDataFromStream(Compression.UnzipDataToStream(zipped)));
+        }
+
+        [Fact]
+        public void AttachmentSerializesAndComesBackWhole()
+        {
+            Stream stream = Compression.SerializeObjectToStream(new EmailAttachment("a.pdf", new byte[] { 1, 2, 3 }));
+            stream.Position = 0;
+
+            EmailAttachment copy = (EmailAttachment)Compression.DeserializeFromStream(stream);
+
+            Assert.Equal("a.pdf", copy.FileName);
+            Assert.Equal(new byte[] { 1, 2, 3 }, copy.FileBytes);
+        }
+    }
+
+    [Serializable]
+    public class PlainSettings
+    {
+        public string Name;
+        public int Count;
+    }
+
+    /// <summary>Not [Serializable]: it saves only through the surrogate.</summary>
+    [SaveProperties]
+    public class MarkedSettings
+    {
+        public string Name;
+        private int _count;
+        [NonSerialized] public string Scratch;
+        public int Count { get { return _count; } set { _count = value; } }
+    }
+
+    public class SavePropertiesTests
+    {
+        [Fact]
+        public void SavesAndLoadsInTheDefaultAndAGivenPlace()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            SaveProperties.DefaultPath = folder;
+
+            SaveProperties.SaveObject(new PlainSettings { Name = "default", Count = 1 });
+            SaveProperties.SaveObject(new PlainSettings { Name = "given", Count = 2 }, folder, "given.options");
+
+            Assert.Equal("default", ((PlainSettings)SaveProperties.LoadObject()).Name);
+            Assert.Equal(2, ((PlainSettings)SaveProperties.LoadObject(folder, "given.options")).Count);
+            Assert.Null(SaveProperties.LoadObject(folder, "missing.options"));
+        }
+
+        [Fact]
+        public void ClassMarkedSavePropertiesGoesThroughTheSurrogate()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+
+            SaveProperties.SaveObject(new MarkedSettings { Name = "marked", Count = 3, Scratch = "lost" }, folder, "marked.options");
+            MarkedSettings loaded = (MarkedSettings)SaveProperties.LoadObject(folder, "marked.options");
+
+            Assert.Equal("marked", loaded.Name);
+            Assert.Equal(3, loaded.Count);
+            Assert.Null(loaded.Scratch);
+        }
+    }
+}
