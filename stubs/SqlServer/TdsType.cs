@@ -7,16 +7,14 @@ namespace SqlServerStandIn;
 
 class TdsType
 {
-    public const byte IntN = 0x26, BitN = 0x68, FltN = 0x6D, MoneyN = 0x6E, DateTimeN = 0x6F, DecimalN = 0x6A,
-        NumericN = 0x6C, Guid = 0x24, DateN = 0x28, VarBinary = 0xA5, Binary = 0xAD, VarChar = 0xA7, Char = 0xAF,
-        NVarChar = 0xE7, NChar = 0xEF, Text = 0x23, NText = 0x63, Image = 0x22;
+    public const byte IntN = 0x26, BitN = 0x68, FltN = 0x6D, DateTimeN = 0x6F, VarBinary = 0xA5, Binary = 0xAD,
+        VarChar = 0xA7, Char = 0xAF, NVarChar = 0xE7, NChar = 0xEF, Text = 0x23, NText = 0x63, Image = 0x22;
     const int Max = 0xFFFF;
     static readonly DateTime BaseDate = new DateTime(1900, 1, 1);
     static readonly Encoding Latin1 = Encoding.Latin1;
 
     public byte Code;
     public int Length;
-    public byte Precision, Scale;
     public byte[] Collation;
 
     public static readonly TdsType Int = new TdsType { Code = IntN, Length = 4 };
@@ -38,10 +36,7 @@ class TdsType
         IntN => Length == 8 ? NpgsqlDbType.Bigint : Length == 4 ? NpgsqlDbType.Integer : NpgsqlDbType.Smallint,
         BitN => NpgsqlDbType.Boolean,
         FltN => Length == 4 ? NpgsqlDbType.Real : NpgsqlDbType.Double,
-        MoneyN or DecimalN or NumericN => NpgsqlDbType.Numeric,
         DateTimeN => NpgsqlDbType.Timestamp,
-        DateN => NpgsqlDbType.Date,
-        Guid => NpgsqlDbType.Uuid,
         VarBinary or Binary or Image => NpgsqlDbType.Bytea,
         _ => NpgsqlDbType.Unknown,
     };
@@ -51,12 +46,8 @@ class TdsType
         var t = new TdsType { Code = r.Byte() };
         switch (t.Code)
         {
-            case IntN: case BitN: case FltN: case MoneyN: case DateTimeN: case Guid:
+            case IntN: case BitN: case FltN: case DateTimeN:
                 t.Length = r.Byte(); break;
-            case DecimalN: case NumericN:
-                t.Length = r.Byte(); t.Precision = r.Byte(); t.Scale = r.Byte(); break;
-            case DateN:
-                break;
             case VarBinary: case Binary:
                 t.Length = r.UShort(); break;
             case VarChar: case Char: case NVarChar: case NChar:
@@ -107,19 +98,10 @@ class TdsType
                 return data.Length switch { 1 => (short)data[0], 2 => BitConverter.ToInt16(data), 4 => BitConverter.ToInt32(data), _ => (object)BitConverter.ToInt64(data) };
             case BitN: return data[0] != 0;
             case FltN: return data.Length == 4 ? BitConverter.ToSingle(data) : (object)BitConverter.ToDouble(data);
-            case MoneyN:
-                long money = data.Length == 4 ? BitConverter.ToInt32(data) : ((long)BitConverter.ToInt32(data, 0) << 32) | BitConverter.ToUInt32(data, 4);
-                return money / 10000m;
-            case DecimalN: case NumericN:
-                var magnitude = new System.Numerics.BigInteger(data.AsSpan(1), isUnsigned: true);
-                decimal value = (decimal)magnitude / (decimal)Math.Pow(10, Scale);
-                return data[0] == 1 ? value : -value;
             case DateTimeN:
                 if (data.Length == 4)
                     return BaseDate.AddDays(BitConverter.ToUInt16(data, 0)).AddMinutes(BitConverter.ToUInt16(data, 2));
                 return BaseDate.AddDays(BitConverter.ToInt32(data, 0)).AddMilliseconds(BitConverter.ToUInt32(data, 4) * 10 / 3.0);
-            case DateN: return new DateTime(1, 1, 1).AddDays(data[0] | data[1] << 8 | data[2] << 16);
-            case Guid: return new System.Guid(data);
             case VarBinary: case Binary: case Image: return data;
             default: return IsUnicode ? Encoding.Unicode.GetString(data) : Latin1.GetString(data);
         }
