@@ -183,15 +183,22 @@ select c.DealerID, buyerfirstname, buyermiddleinitial, buyerlastname, buyermaili
   left outer join DesiredVehicles dv on dv.CustomerID = c.CustomerID
   left outer join Trades t on t.CustomerID = c.CustomerID and t.TradeNum = 1;
 
--- The dealer's customers that share the last name, the mailing address or the e-mail address.
+-- A customer of the dealer that shares the last name, the mailing address or the e-mail address.
+create function IsPossibleMatch(dealerid text, lastname text, mailingaddress text, emailaddress text,
+    p_dealerid text, p_lastname text, p_mailingaddress text, p_emailaddress text) returns boolean
+language sql as $$
+    select dealerid = p_dealerid
+       and (lower(lastname) = lower(nullif(p_lastname, ''))
+            or lower(mailingaddress) = lower(nullif(p_mailingaddress, ''))
+            or lower(emailaddress) = lower(nullif(p_emailaddress, '')))
+$$;
+
 create function Dealer_GetPossibleMatchesForCustomer_Upgrade(p_lastname text, p_firstname text,
     p_mailingaddress text, p_dealerid text, p_emailaddress text) returns setof CustomerMatchRows
 language sql as $$
     select * from CustomerMatchRows
-     where DealerID = p_dealerid
-       and (lower(BuyerLastName) = lower(nullif(p_lastname, ''))
-            or lower(BuyerMailingAddress) = lower(nullif(p_mailingaddress, ''))
-            or lower(BuyerEmailAddress) = lower(nullif(p_emailaddress, '')))
+     where IsPossibleMatch(DealerID, BuyerLastName, BuyerMailingAddress, BuyerEmailAddress,
+                           p_dealerid, p_lastname, p_mailingaddress, p_emailaddress)
      order by CustomerID
 $$;
 
@@ -210,10 +217,8 @@ create function Dealer_GetPossibleMatchesForNextUpCustomer(p_lastname text, p_fi
     p_mailingaddress text, p_dealerid text, p_emailaddress text) returns setof NextUpMatchRows
 language sql as $$
     select * from NextUpMatchRows
-     where DealerID = p_dealerid
-       and (lower(BuyerLastName) = lower(nullif(p_lastname, ''))
-            or lower(BuyerMailingAddress) = lower(nullif(p_mailingaddress, ''))
-            or lower(BuyerEmailAddress) = lower(nullif(p_emailaddress, '')))
+     where IsPossibleMatch(DealerID, BuyerLastName, BuyerMailingAddress, BuyerEmailAddress,
+                           p_dealerid, p_lastname, p_mailingaddress, p_emailaddress)
      order by CustomerID
 $$;
 
