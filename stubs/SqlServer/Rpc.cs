@@ -50,20 +50,22 @@ class RpcRequest
 
     public void Run(NpgsqlConnection pg, TdsWriter reply)
     {
+        string call;
+        List<NpgsqlParameter> parameters;
+        var outputs = new List<RpcParam>();
         if (_procId == SpExecuteSql || string.Equals(_procName, "sp_executesql", StringComparison.OrdinalIgnoreCase))
         {
-            string sql = TSql.Translate((string)_params[0].Value);
-            Executor.Run(pg, sql, _params.Skip(2).Select(p => p.ToNpgsql()).ToList(), reply, TdsWriter.DoneInProc);
-            reply.ReturnStatus(0);
-            reply.Done(0, 0, 0, TdsWriter.DoneProc);
-            return;
+            call = TSql.Translate((string)_params[0].Value);
+            parameters = _params.Skip(2).Select(p => p.ToNpgsql()).ToList();
         }
-
-        var inputs = _params.Where(p => !p.IsOutput).ToList();
-        string call = string.Format("select * from {0}({1})", Regex.Replace(_procName, @"[\[\]]", ""),
-            string.Join(", ", inputs.Select(p => "p_" + p.Bare + " => @" + p.Bare)));
-        var parameters = inputs.Select(p => p.ToNpgsql()).ToList();
-        var outputs = _params.Where(p => p.IsOutput).ToList();
+        else
+        {
+            var inputs = _params.Where(p => !p.IsOutput).ToList();
+            call = string.Format("select * from {0}({1})", Regex.Replace(_procName, @"[\[\]]", ""),
+                string.Join(", ", inputs.Select(p => "p_" + p.Bare + " => @" + p.Bare)));
+            parameters = inputs.Select(p => p.ToNpgsql()).ToList();
+            outputs = _params.Where(p => p.IsOutput).ToList();
+        }
         if (outputs.Count == 0)
         {
             Executor.Run(pg, call, parameters, reply, TdsWriter.DoneInProc);
