@@ -77,6 +77,7 @@ namespace GalmeLix
             BinaryFormatter binaryFormatter = new BinaryFormatter();
 			MemoryStream ms = new MemoryStream();
 			binaryFormatter.Serialize(ms, obj);
+			ms.Position = 0;
 			return ms;
 		}
 

@@ -29,6 +29,7 @@ namespace GalmeLix
 
 				reader.Read(responseBytes, 0, responseBytes.Length);
 			}
+			rsp.Close();
 			
 			return cookies;
 		}

@@ -52,10 +52,14 @@ namespace GalmeLix.Tests
         {
             string server = "http://127.0.0.1:18080";
 
-            CookieContainer cookies = CreatePowersalesCookie.CreateCookie(server, "D42", "sam", "secret");
+            // Three sign-ins in a row: each must let go of its connection for the next to answer.
+            foreach (string user in new[] { "sam", "ann", "lee" })
+            {
+                CookieContainer cookies = CreatePowersalesCookie.CreateCookie(server, "D-" + user, user, "secret");
 
-            Cookie session = cookies.GetCookies(new Uri(server))["PowerSalesSession"];
-            Assert.Equal("user=sam&dealer=D42", session.Value);
+                Cookie session = cookies.GetCookies(new Uri(server))["PowerSalesSession"];
+                Assert.Equal("user=" + user + "&dealer=D-" + user, session.Value);
+            }
         }
     }
 

@@ -21,11 +21,14 @@ namespace GalmeLix.Tests
         [Fact]
         public void AttachmentSerializesAndComesBackWhole()
         {
-            Stream stream = Compression.SerializeObjectToStream(new EmailAttachment("a.pdf", new byte[] { 1, 2, 3 }));
-            stream.Position = 0;
+            EmailAttachment attachment = new EmailAttachment("a.pdf", new byte[] { 1, 2, 3 });
 
-            EmailAttachment copy = (EmailAttachment)Compression.DeserializeFromStream(stream);
+            byte[] zipped = Compression.ZipDataFromStream(Compression.SerializeObjectToStream(attachment));
+            EmailAttachment unzipped = (EmailAttachment)Compression.DeserializeFromStream(Compression.UnzipDataToStream(zipped));
+            EmailAttachment copy = (EmailAttachment)Compression.DeserializeFromStream(Compression.SerializeObjectToStream(attachment));
 
+            Assert.Equal("a.pdf", unzipped.FileName);
+            Assert.Equal(new byte[] { 1, 2, 3 }, unzipped.FileBytes);
             Assert.Equal("a.pdf", copy.FileName);
             Assert.Equal(new byte[] { 1, 2, 3 }, copy.FileBytes);
         }
