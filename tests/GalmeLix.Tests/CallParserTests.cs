@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
 using GalmeLix.CallParsers;
 using GalmeLix.CallParsers.Feeds;
 using Xunit;
@@ -80,11 +79,6 @@ namespace GalmeLix.Tests
 
     public class CallImportTests
     {
-        static SqlConnection Conn()
-        {
-            return new DBConnection(DBConnectionType.Testing).Connection;
-        }
-
         static DataRow Transaction(string account)
         {
             return Db.Query("SELECT * FROM CallTransactions WHERE TransactionData LIKE @p0 ORDER BY CallTransactionID DESC", "%>" + account + "<%").Rows[0];
@@ -101,7 +95,7 @@ namespace GalmeLix.Tests
             Configure("CB-1", "BR1");
             int employee = Db.Insert("INSERT INTO Employees (DealerID, LocationID, FirstName, LastName, Signature, CallSystemID, AuthorizingManagerID) VALUES ('BR1', 4, 'Sam', 'Sells', 'Sam S', 'U1', 8)");
 
-            Assert.Equal("OK", MainCallParser.ParseCall(Leads.CallBright("CB-1", "U1", "Sam", "Sells", "555-101-2020"), 0, Conn()));
+            Assert.Equal("OK", MainCallParser.ParseCall(Leads.CallBright("CB-1", "U1", "Sam", "Sells", "555-101-2020"), 0, Db.Connection()));
 
             DataRow call = Transaction("CB-1");
             Assert.Equal(1, call["ImportStatus"]);
@@ -122,7 +116,7 @@ namespace GalmeLix.Tests
             Configure("CB-2", "BR2");
             int employee = Db.Insert("INSERT INTO Employees (DealerID, LocationID, FirstName, LastName, AuthorizingManagerID) VALUES ('BR2', 5, 'Kim', 'Park', 6)");
 
-            MainCallParser.ParseCall(Leads.CallBright("CB-2", "U2", "Kim", "Park", "555-101-2021"), 0, Conn());
+            MainCallParser.ParseCall(Leads.CallBright("CB-2", "U2", "Kim", "Park", "555-101-2021"), 0, Db.Connection());
 
             Assert.Equal("U2", Db.Query("SELECT CallSystemID FROM Employees WHERE EmployeeID = @p0", employee).Rows[0][0]);
             DataRow call = Transaction("CB-2");
@@ -134,7 +128,7 @@ namespace GalmeLix.Tests
         {
             Configure("CB-3", "BR3");
 
-            MainCallParser.ParseCall(Leads.CallBright("CB-3", "U3", "No", "Body", "555-101-2022"), 0, Conn());
+            MainCallParser.ParseCall(Leads.CallBright("CB-3", "U3", "No", "Body", "555-101-2022"), 0, Db.Connection());
 
             DataRow call = Transaction("CB-3");
             Assert.Equal(9, Db.Query("SELECT Salesperson1ID FROM Customers WHERE CustomerID = @p0", call["CustomerID"]).Rows[0][0]);
@@ -144,11 +138,11 @@ namespace GalmeLix.Tests
         [Fact]
         public void UnknownDealerIsReportedThenInactive()
         {
-            MainCallParser.ParseCall(Leads.CallBright("CB-NEW", "U4", "A", "B", "555-101-2023"), 0, Conn());
+            MainCallParser.ParseCall(Leads.CallBright("CB-NEW", "U4", "A", "B", "555-101-2023"), 0, Db.Connection());
             Assert.Equal("New Dealer", Transaction("CB-NEW")["IgnoreReason"]);
             Assert.Equal(1, Db.Query("SELECT * FROM CallDealerConfiguration WHERE DealerAccount = 'CB-NEW'").Rows.Count);
 
-            MainCallParser.ParseCall(Leads.CallBright("CB-NEW", "U4", "A", "B", "555-101-2023"), 0, Conn());
+            MainCallParser.ParseCall(Leads.CallBright("CB-NEW", "U4", "A", "B", "555-101-2023"), 0, Db.Connection());
             Assert.Equal("Inactive Dealer", Transaction("CB-NEW")["IgnoreReason"]);
         }
 
@@ -156,7 +150,7 @@ namespace GalmeLix.Tests
         public void CallerWithoutTenDigitPhoneIsIgnoredAsNoCustomerInfo()
         {
             Configure("CB-5", "BR5");
-            MainCallParser.ParseCall(Leads.CallBright("CB-5", "undefined", "", "", "555-0101"), 0, Conn());
+            MainCallParser.ParseCall(Leads.CallBright("CB-5", "undefined", "", "", "555-0101"), 0, Db.Connection());
 
             DataRow call = Transaction("CB-5");
             Assert.Equal("No Customer Info", call["IgnoreReason"]);
@@ -166,21 +160,21 @@ namespace GalmeLix.Tests
         [Fact]
         public void MessageThatIsNotAdfIsIgnored()
         {
-            MainCallParser.ParseCall("plain text call CB-6", 0, Conn());
+            MainCallParser.ParseCall("plain text call CB-6", 0, Db.Connection());
             Assert.Equal("Format Not ADF", Db.Query("SELECT IgnoreReason FROM CallTransactions WHERE TransactionData = 'plain text call CB-6'").Rows[0][0]);
         }
 
         [Fact]
         public void PendingTransactionsAndDealerInfoAreRead()
         {
-            int call = Database.RecordTransaction("pending call", Conn());
-            Database.IgnoreCall(call, "test", Conn());
-            Assert.Contains(Database.GetCallTransactions(Conn()).Select(), r => (int)r["CallTransactionID"] == call);
+            int call = Database.RecordTransaction("pending call", Db.Connection());
+            Database.IgnoreCall(call, "test", Db.Connection());
+            Assert.Contains(Database.GetCallTransactions(Db.Connection()).Select(), r => (int)r["CallTransactionID"] == call);
 
             Db.Exec("INSERT INTO CallDealerConfiguration (DealerAccount, DealerName, Provider, DealerID, Enabled) VALUES ('GD-1', 'Gen', 'Trac', 'GEN', 1)");
             Db.Exec("INSERT INTO CallDealerConfiguration (DealerAccount, DealerName, Provider, RedirectPhoneNumber, DealerID, Enabled) VALUES ('GD-1', 'Gen', 'Trac', '5550001111', 'RED', 1)");
-            Assert.Equal("RED", Database.GetDealerInfo("GD-1", "Trac", "Gen", "5550001111", Conn()).Rows[0]["DealerID"]);
-            Assert.Equal("GEN", Database.GetDealerInfo("GD-1", "Trac", "Gen", "5559999999", Conn()).Rows[0]["DealerID"]);
+            Assert.Equal("RED", Database.GetDealerInfo("GD-1", "Trac", "Gen", "5550001111", Db.Connection()).Rows[0]["DealerID"]);
+            Assert.Equal("GEN", Database.GetDealerInfo("GD-1", "Trac", "Gen", "5559999999", Db.Connection()).Rows[0]["DealerID"]);
         }
     }
 }
