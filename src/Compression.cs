@@ -109,7 +109,7 @@ namespace GalmeLix
 				foreach(SerializationEntry entry in info)
 				{
                     FieldInfo field = obj.GetType().GetField(entry.Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-					if ((field != null) && (field.IsNotSerialized == false) && (entry.Value != null)&& (entry.ObjectType == field.FieldType))
+					if ((field != null) && (field.IsNotSerialized == false) && (entry.Value != null)&& field.FieldType.IsInstanceOfType(entry.Value))
 					{
 						field.SetValue(obj, entry.Value);
 					}

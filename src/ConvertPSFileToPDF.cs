@@ -33,9 +33,13 @@ namespace GalmeLix
                 // waiting for input.
                 gsprocessinfo.Arguments = String.Format("-dCompatibilityLevel=1.2 -q -dSAFER -dNOPAUSE -dBATCH -sDEVICE=pdfwrite -sOutputFile=\"{0}\" -c .setpdfwrite -f \"{1}\"", StripQuotes(outputFileName), StripQuotes(inputFileName));
                 Process gsprocess = Process.Start(gsprocessinfo);
-                // Waits for Ghostscript to exit, but its exit code is not checked, so a failed
-                // conversion produces no error here.
+                // What Ghostscript writes is read off before waiting, so a full pipe can't stall it;
+                // a failed conversion throws.
+                string gsoutput = gsprocess.StandardOutput.ReadToEnd();
                 gsprocess.WaitForExit();
+                if (gsprocess.ExitCode != 0) {
+                    throw new Exception("GhostScript failed: " + gsoutput);
+                }
             }
 
             

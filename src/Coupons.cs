@@ -14,8 +14,15 @@ namespace GalmeLix
 			comm.Parameters.Add("@dealerid", DealerId);
 			
 			conn.Open();
-			string myCoupon = comm.ExecuteScalar() as string;
-			conn.Close();
+			string myCoupon;
+			try
+			{
+				myCoupon = comm.ExecuteScalar() as string;
+			}
+			finally
+			{
+				conn.Close();
+			}
 
 			return myCoupon;
 		}
@@ -39,8 +46,14 @@ namespace GalmeLix
 			comm.Parameters.Add("@CouponValue", Value);
 			comm.Parameters.Add("@DealerID", DealerId);
 
-			comm.ExecuteNonQuery();
-			conn.Close();
+			try
+			{
+				comm.ExecuteNonQuery();
+			}
+			finally
+			{
+				conn.Close();
+			}
 		}
 
 		public static void SetDealerCouponValue(CouponTypes CouponID, int DealerId, string Value)

@@ -1,5 +1,7 @@
 using System.Net;
 using System.IO;
+using System.Text;
+using System.Web;
 
 namespace GalmeLix
 {
@@ -11,12 +13,20 @@ namespace GalmeLix
 
 		public static CookieContainer CreateCookie(string Server, string DealerId, string Username, string Password)
 		{
-			HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(
-				string.Format("{0}/signin/signin.aspx?txtusername={1}&txtpassword={2}&txtdealerid={3}",
-					Server, Username, Password, DealerId));
+			HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(string.Format("{0}/signin/signin.aspx", Server));
 
 			CookieContainer cookies = new CookieContainer();
 			req.CookieContainer = cookies;
+
+			// the sign-in is posted as a form, each value encoded, so the password stays out of the address
+			byte[] form = Encoding.ASCII.GetBytes(string.Format("txtusername={0}&txtpassword={1}&txtdealerid={2}",
+				HttpUtility.UrlEncode(Username), HttpUtility.UrlEncode(Password), HttpUtility.UrlEncode(DealerId)));
+			req.Method = "POST";
+			req.ContentType = "application/x-www-form-urlencoded";
+			req.ContentLength = form.Length;
+			Stream formStream = req.GetRequestStream();
+			formStream.Write(form, 0, form.Length);
+			formStream.Close();
  
 			HttpWebResponse rsp = (HttpWebResponse)req.GetResponse();
 

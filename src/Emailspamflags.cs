@@ -50,7 +50,9 @@ namespace GalmeLix
             foreach (Match m in Regex.Matches(content, "alt="))
             {
                 indexh = m.Index + 5;
-                hcount = content.IndexOf("\"", indexh) - indexh;
+                hcount = content.IndexOf("\"", Math.Min(indexh, content.Length)) - indexh;
+                // an attribute with no closing double quote after it has no text to take
+                if (hcount < 0) continue;
                 hold = content.Substring(indexh, hcount);
                 holdbody = holdbody + " " + hold;
             }
@@ -58,7 +60,8 @@ namespace GalmeLix
             foreach (Match m in Regex.Matches(content, "title="))
             {
                 indexh = m.Index + 7;
-                hcount = content.IndexOf("\"", indexh) - indexh;
+                hcount = content.IndexOf("\"", Math.Min(indexh, content.Length)) - indexh;
+                if (hcount < 0) continue;
                 hold = content.Substring(indexh, hcount);
                 holddesc = holddesc + " " + hold;
             }

@@ -22,8 +22,7 @@ namespace GalmeLix
         /// <returns>Returns the value from the options table for the selected options/dealer/employee</returns>
         private static string GetOption(OptionDefinitions OptionKey, int DealerId, int LocationId, int EmployeeId)
         {
-            // This is the value returned when the read throws, because the exception is swallowed
-            // by the catch.
+            // A failed read throws to the caller once the connection is closed.
             string optionValue = "";
             // Each call creates its own DBConnection, so no connection is shared between option
             // reads.
@@ -54,6 +53,7 @@ namespace GalmeLix
             catch (Exception ex)
             {
                 dbConnection.Close();
+                throw;
             }
             finally
             {
@@ -75,8 +75,7 @@ namespace GalmeLix
         /// <returns>True or false depending where the option is valued 1</returns>
         public static bool GetDealerOptionAsBool(OptionDefinitions OptionKey, int DealerId)
         {
-            // A null or "0" reads as false and "1" as true. Anything else throws, including the ""
-            // that GetOption returns after a failed read.
+            // A null or "0" reads as false and "1" as true. Anything else throws.
             string optionString = GetDealerOption(OptionKey, DealerId);
 
             if (optionString == null || optionString == "0")
@@ -186,8 +185,7 @@ namespace GalmeLix
             try
             {
                 // The connection is opened before the command is built. Any failure, whether
-                // opening or executing, is swallowed, so a caller cannot tell that the write did
-                // not happen.
+                // opening or executing, throws to the caller once the connection is closed.
                 dbConnection.Open();
 
                 SqlCommand cmd = new SqlCommand("Options_SetDealerOption", dbConnection)
@@ -210,6 +208,7 @@ namespace GalmeLix
             catch (Exception ex)
             {
                 dbConnection.Close();
+                throw;
             }
             finally
             {
@@ -247,7 +246,7 @@ namespace GalmeLix
                     }
                 };
 
-                // Exceptions from this call are swallowed in the same way as in SetOption.
+                // Exceptions from this call reach the caller in the same way as in SetOption.
                 cmd.ExecuteNonQuery();
 
                 dbConnection.Close();
@@ -255,6 +254,7 @@ namespace GalmeLix
             catch (Exception ex)
             {
                 dbConnection.Close();
+                throw;
             }
             finally
             {

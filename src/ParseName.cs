@@ -210,8 +210,8 @@ namespace GalmeLix
                 name = trimSpacesAndPunctuation(temp);
             }
 
-            // A company marker such as INC, LLC or CO skips all splitting, so fname, mname and
-            // lname stay "".
+            // A company marker such as INC, LLC or CO skips all splitting, and the whole name goes
+            // in fname.
             System.Text.RegularExpressions.Match incMatch = incRegex.Match(name);
 
             //if the name is a company suffix, then simply stick it all in the first name
@@ -222,6 +222,9 @@ namespace GalmeLix
             
             //re-trim the name in case we made a space at the end
             name = trimSpacesAndPunctuation(name);
+
+            // a run of spaces counts as one, so a doubled space adds no empty word to any split below
+            name = System.Text.RegularExpressions.Regex.Replace(name, " {2,}", " ");
 
             try
             {
@@ -244,6 +247,10 @@ namespace GalmeLix
                     {
                         parseFirstMiddleLast(name, out lname, out fname, out mname);
                     }
+                }
+                else
+                {
+                    fname = name;
                 }
 
                 //If there's a middle name, keep just the middle initial
@@ -297,8 +304,7 @@ namespace GalmeLix
         /// <param name="middleInitial">The (first) initial (eg: D) of the middle name</param>
         static private void parseFirstMiddleLast(string name, out string lastName, out string firstName, out string middleInitial)
         {
-            // Splitting on single spaces means doubled spaces yield empty words, which count
-            // toward the word total.
+            // Parse has made each run of spaces a single one, so no word comes out empty.
             string[] words = name.Split(new char[] { ' ' });
 
             //if there's only one word, throw an exception because we need at least a first name
@@ -522,39 +528,44 @@ namespace GalmeLix
             //Open the csv database
             System.Data.OleDb.OleDbConnection oConn =
             new System.Data.OleDb.OleDbConnection(connectionString);
-            // The HDR=No setting makes the first line a data row, so headers come back as row 0.
-            oConn.Open();
+            try
+            {
+                // The HDR=No setting makes the first line a data row, so headers come back as row 0.
+                oConn.Open();
             
 
-            query = String.Format("SELECT * FROM {0}", csvFile.Name);
-            System.Data.OleDb.OleDbDataAdapter adp = new System.Data.OleDb.OleDbDataAdapter(query, oConn);
+                query = String.Format("SELECT * FROM {0}", csvFile.Name);
+                System.Data.OleDb.OleDbDataAdapter adp = new System.Data.OleDb.OleDbDataAdapter(query, oConn);
 
 
-            System.Data.DataTable dt = new System.Data.DataTable();
-            adp.Fill(dt);
+                System.Data.DataTable dt = new System.Data.DataTable();
+                adp.Fill(dt);
 
-            returnArray = new string[dt.Rows.Count][];
+                returnArray = new string[dt.Rows.Count][];
 
-            for(int R = 0; R < dt.Rows.Count; R++)
-            {
-                System.Data.DataRow row = dt.Rows[R];
-
-                //Initialize the return Array
-                returnArray[R] = new string[dt.Columns.Count];
-
-                //Add the strings to the return array
-                for (int i = 0; i < dt.Columns.Count; i++)
+                for(int R = 0; R < dt.Rows.Count; R++)
                 {
-                    // DBNull cells become "" through ToString.
-                    returnArray[R][i] = row[i].ToString(); 
+                    System.Data.DataRow row = dt.Rows[R];
+
+                    //Initialize the return Array
+                    returnArray[R] = new string[dt.Columns.Count];
+
+                    //Add the strings to the return array
+                    for (int i = 0; i < dt.Columns.Count; i++)
+                    {
+                        // DBNull cells become "" through ToString.
+                        returnArray[R][i] = row[i].ToString(); 
+                    }
                 }
             }
+            finally
+            {
+                //disconnect from the database
+                oConn.Close();
 
-            //disconnect from the database
-            oConn.Close();
-
-            //delete the file
-            csvFile.Delete();
+                //delete the file
+                csvFile.Delete();
+            }
 
             //Return the array
             return returnArray;

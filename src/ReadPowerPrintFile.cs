@@ -86,6 +86,7 @@ namespace GalmeLix
 				}
 				memStream.Write(data, 0, readBytes);
 			}
+			inStream.Close();
 
 			data = memStream.ToArray();
 
@@ -142,8 +143,9 @@ namespace GalmeLix
 		/// </summary>
 		public byte[] Reconstruct(byte[] originalFile, byte[] diffedFile, long validCRC)
 		{
-			string[] origFile = Encoding.ASCII.GetString(originalFile).Split(new char[] {'\n'});
-			string[] diffFile = Encoding.ASCII.GetString(diffedFile).Split(new char[] {'\n'});
+			// Latin-1 maps each byte to one character and back, so bytes above 127 come through as they are.
+			string[] origFile = Encoding.GetEncoding("ISO-8859-1").GetString(originalFile).Split(new char[] {'\n'});
+			string[] diffFile = Encoding.GetEncoding("ISO-8859-1").GetString(diffedFile).Split(new char[] {'\n'});
 
 			ArrayList origFileArray = new ArrayList(origFile);
 			ArrayList diffFileArray = new ArrayList(diffFile);
@@ -212,7 +214,7 @@ namespace GalmeLix
 				throw new InvalidCRCReconstructionException();
 			}
 
-			return Encoding.ASCII.GetBytes(final);
+			return Encoding.GetEncoding("ISO-8859-1").GetBytes(final);
 		}
 
 		private Change GetChange(ArrayList diffs)

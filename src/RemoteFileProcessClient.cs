@@ -12,6 +12,9 @@ namespace GalmeLix
 	/// </summary>
 	public class RemoteFileProcessClient
 	{
+		// the channel is registered process-wide, so every client takes the same lock
+		private static readonly object channelLock = new object();
+
 		public RemoteFileProcessClient()
 		{
 		}
@@ -25,7 +28,7 @@ namespace GalmeLix
 		/// <returns>byte[] The new file, converted.</returns>
 		public byte[] ProcessFile(string fileName, string instructions, byte[] file)
 		{
-			lock(this)
+			lock(channelLock)
 			{
 				//Tell it how to connect to the server side:
 				TcpChannel channel = new TcpChannel(0);

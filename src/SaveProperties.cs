@@ -146,9 +146,15 @@ namespace GalmeLix
 			BinaryFormatter formatter = new BinaryFormatter();
 			formatter.SurrogateSelector = new ZenvoriaSurrogateSelector();
 			
-			// Use a custom formatter to save the object
-			formatter.Serialize(fs, objToSave);
-			fs.Close();
+			try
+			{
+				// Use a custom formatter to save the object
+				formatter.Serialize(fs, objToSave);
+			}
+			finally
+			{
+				fs.Close();
+			}
 		}
 
 		/// <summary>

@@ -1,5 +1,5 @@
 // Stand-in for Fesersoft.Hashing's crc32, which no package registry serves. CRC gives the standard
-// CRC-32 (the one zip uses) of the text's ASCII bytes, the bytes ReadPowerPrintFile rebuilds; the
+// CRC-32 (the one zip uses) of the text's Latin-1 bytes, the bytes ReadPowerPrintFile rebuilds; the
 // computation is SharpZipLib's.
 using System.Text;
 using ICSharpCode.SharpZipLib.Checksum;
@@ -11,7 +11,7 @@ namespace Fesersoft.Hashing
 		public long CRC(string text)
 		{
 			Crc32 crc = new Crc32();
-			crc.Update(Encoding.ASCII.GetBytes(text));
+			crc.Update(Encoding.GetEncoding("ISO-8859-1").GetBytes(text));
 			return crc.Value;
 		}
 	}

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
+using Microsoft.Win32;
 using Xunit;
 
 namespace GalmeLix.Tests
@@ -48,6 +50,34 @@ namespace GalmeLix.Tests
             Assert.True(Options.GetEmployeeOptionAsBool(OptionDefinitions.EmailRREmpDisabled, dealer, first));
             Assert.True(Options.GetEmployeeOptionAsBool(OptionDefinitions.EmailRREmpDisabled, dealer, second));
             Assert.False(Options.GetDealerOptionAsBool(OptionDefinitions.EmailRREmpDisabled, dealer));
+        }
+    }
+
+    [CollectionDefinition("Registry", DisableParallelization = true)]
+    public class RegistryCollection { }
+
+    /// <summary>Points the Production connection string elsewhere for a while, so it runs alone.</summary>
+    [Collection("Registry")]
+    public class OptionsFailureTests
+    {
+        [Fact]
+        public void FailedReadOrWriteThrows()
+        {
+            RegistryKey key = Registry.CurrentConfig.OpenSubKey("Software\\Zenvoria\\Connection Strings", true);
+            object production = key.GetValue("Production");
+            // nothing listens on port 1, so the database can't be reached
+            key.SetValue("Production", "Data Source=127.0.0.1,1;Initial Catalog=galmelix;User ID=sa;Password=stand-in;Connect Timeout=5");
+            try
+            {
+                Assert.Throws<SqlException>(() => Options.GetDealerOption(OptionDefinitions.Outlook, 503));
+                Assert.Throws<SqlException>(() => Options.SetDealerOption(OptionDefinitions.Outlook, 503, "x"));
+                Assert.Throws<SqlException>(() => Options.SetAllEmployeeOption(OptionDefinitions.AutoResponder, OptionDefinitions.EmailRREmpDisabled, 503, true));
+            }
+            finally
+            {
+                key.SetValue("Production", production);
+                key.Close();
+            }
         }
     }
 

@@ -73,6 +73,12 @@ namespace GalmeLix.Tests
         }
 
         [Fact]
+        public void AltOrTitleWithNoClosingDoubleQuoteIsPassedOver()
+        {
+            Assert.Equal(new[] { "5", "0", "1", "1", "1" }, Rate("<div>Short note <img alt=logo.png> <b title='Hi'>x</b></div>", "Hello"));
+        }
+
+        [Fact]
         public void StripHtmlLeavesTheText()
         {
             Assert.Equal("  Hello  world (c) ", EmailSpamFlags.StripHTML("<div><b>Hello</b>&nbsp;world &copy;</div>"));

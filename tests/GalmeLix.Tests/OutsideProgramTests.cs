@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Threading.Tasks;
 using GalmeLix.AsposeProducts;
 using Xunit;
 
@@ -29,6 +30,10 @@ namespace GalmeLix.Tests
             ProcessStartInfo text = new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
             Process reader = Process.Start(text);
             Assert.Contains("Hello from GalmeLix", reader.StandardOutput.ReadToEnd());
+
+            // a file that makes Ghostscript print more than a pipe holds still converts
+            File.WriteAllText(ps, "%!PS\n1 1 5000 { pop (0123456789012345678901234567890123456789\\n) print } for\nshowpage\n");
+            Assert.True(Task.Run(() => ConvertPSFileToPDF.ConvertFile(ps, pdf)).Wait(TimeSpan.FromSeconds(60)));
         }
     }
 
@@ -42,6 +47,9 @@ namespace GalmeLix.Tests
 
             Assert.Equal(file, client.ProcessFile("form.pdf", "Form Fill", file));
             Assert.Equal(new byte[] { 7 }, client.ProcessFile("data.xml", "datapoints", new byte[] { 7 }));
+
+            // clients on several threads at once
+            Parallel.For(0, 20, i => Assert.Equal(new[] { (byte)i }, new RemoteFileProcessClient().ProcessFile("f.pdf", "Form Fill", new[] { (byte)i })));
         }
     }
 
@@ -53,9 +61,10 @@ namespace GalmeLix.Tests
             string server = "http://127.0.0.1:18080";
 
             // Three sign-ins in a row: each must let go of its connection for the next to answer.
-            foreach (string user in new[] { "sam", "ann", "lee" })
+            // The values reach the form whole, whatever characters they hold.
+            foreach (string user in new[] { "sam", "o&neil", "lee+1" })
             {
-                CookieContainer cookies = CreatePowersalesCookie.CreateCookie(server, "D-" + user, user, "secret");
+                CookieContainer cookies = CreatePowersalesCookie.CreateCookie(server, "D-" + user, user, "p&ss#word");
 
                 Cookie session = cookies.GetCookies(new Uri(server))["PowerSalesSession"];
                 Assert.Equal("user=" + user + "&dealer=D-" + user, session.Value);

@@ -16,8 +16,13 @@ namespace GalmeLix.Tests
 
         static long Crc(string text)
         {
+            return Crc(Encoding.ASCII.GetBytes(text));
+        }
+
+        static long Crc(byte[] bytes)
+        {
             Crc32 crc = new Crc32();
-            crc.Update(Encoding.ASCII.GetBytes(text));
+            crc.Update(bytes);
             return crc.Value;
         }
 
@@ -61,6 +66,11 @@ namespace GalmeLix.Tests
 
             Assert.Equal("line2\nline3\n", Encoding.ASCII.GetString(archive.Reconstruct(original, deletes, Crc("line2\nline3\n"))));
             Assert.Throws<InvalidCRCReconstructionException>(() => archive.Reconstruct(original, deletes, 1));
+
+            // bytes above 127, in whatever encoding, come back as they were
+            byte[] accented = Encoding.UTF8.GetBytes("Caf\u00e9\nS\u00e3o Paulo\n");
+            byte[] rebuilt = Encoding.UTF8.GetBytes("Caf\u00e9\nSe\u00f1or\nS\u00e3o Paulo\n");
+            Assert.Equal(rebuilt, archive.Reconstruct(accented, Encoding.UTF8.GetBytes("1a\r\nSe\u00f1or\r\n.\r\n"), Crc(rebuilt)));
         }
 
         [Fact]

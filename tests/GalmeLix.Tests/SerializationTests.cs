@@ -39,6 +39,7 @@ namespace GalmeLix.Tests
     {
         public string Name;
         public int Count;
+        public EventHandler Changed;
     }
 
     /// <summary>Not [Serializable]: it saves only through the surrogate.</summary>
@@ -48,6 +49,7 @@ namespace GalmeLix.Tests
         public string Name;
         private int _count;
         [NonSerialized] public string Scratch;
+        public object Tag;
         public int Count { get { return _count; } set { _count = value; } }
     }
 
@@ -67,17 +69,31 @@ namespace GalmeLix.Tests
             Assert.Null(SaveProperties.LoadObject(folder, "missing.options"));
         }
 
+        static void OnChanged(object sender, EventArgs e) { }
+
+        [Fact]
+        public void SettingsThatRunCodeWhenReadAreNotLoaded()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+
+            SaveProperties.SaveObject(new PlainSettings { Name = "hooked", Changed = OnChanged }, folder, "hooked.options");
+
+            Assert.Null(SaveProperties.LoadObject(folder, "hooked.options"));
+        }
+
         [Fact]
         public void ClassMarkedSavePropertiesGoesThroughTheSurrogate()
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
 
-            SaveProperties.SaveObject(new MarkedSettings { Name = "marked", Count = 3, Scratch = "lost" }, folder, "marked.options");
+            SaveProperties.SaveObject(new MarkedSettings { Name = "marked", Count = 3, Scratch = "lost", Tag = "tagged" }, folder, "marked.options");
             MarkedSettings loaded = (MarkedSettings)SaveProperties.LoadObject(folder, "marked.options");
 
             Assert.Equal("marked", loaded.Name);
             Assert.Equal(3, loaded.Count);
             Assert.Null(loaded.Scratch);
+            // a field declared as object keeps the string it held
+            Assert.Equal("tagged", loaded.Tag);
         }
     }
 }

@@ -38,6 +38,9 @@ namespace GalmeLix.Tests
             Assert.Equal("John|Q|Public|", Parts("John Quincy Public"));
             Assert.Equal("John||Public|", Parts("John Public"));
             Assert.Equal("John|Q|Public|", Parts("Public, John Quincy"));
+            // a doubled space is one gap
+            Assert.Equal("John|Q|Public|", Parts("John  Quincy Public"));
+            Assert.Equal("John|Q|Public|", Parts("Public, John  Quincy"));
             Assert.Equal("John||Public|", Parts("Public; John"));
             Assert.Equal("John||Public|Jr", Parts("John Public Jr."));
             Assert.Equal("John||Public|III", Parts("Public, John (III)"));
@@ -49,7 +52,7 @@ namespace GalmeLix.Tests
         {
             ParsedOutName company = ParseName.Parse("Acme Motors Inc.");
             Assert.Equal("Acme Motors Inc.", company.OriginalName);
-            Assert.Equal("", company.FirstName + company.LastName);
+            Assert.Equal("Acme Motors Inc.|", company.FirstName + "|" + company.LastName);
             Assert.Null(ParseName.Parse("Cher"));
             Assert.Null(ParseName.Parse("One Two Three Four"));
         }
