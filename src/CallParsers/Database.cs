@@ -47,7 +47,7 @@ namespace GalmeLix.CallParsers
             )
         {
             //Open a dataAdapter with the query
-            SqlDataAdapter adapter = new SqlDataAdapter("SELECT * FROM CallTransactions WHERE ImportStatus = 0 and Ignore = 1 ", conn);
+            SqlDataAdapter adapter = new SqlDataAdapter("SELECT * FROM CallTransactions WHERE ImportStatus = 0 and Ignore = 0 ", conn);
 
             //Create a datatable
             DataTable callTransactions = new DataTable();
@@ -205,16 +205,21 @@ namespace GalmeLix.CallParsers
             cmd.Parameters["@SalespersonId"].Direction = System.Data.ParameterDirection.Output;
 
 
-            cmd.ExecuteNonQuery();
+            try
+            {
+                cmd.ExecuteNonQuery();
 
-            // Each cast expects the procedure to set every output. A DBNull in any of them makes
-            // the cast throw before dbConn.Close is reached.
-            DealerID = (string)cmd.Parameters["@DealerId"].Value;
-            LocationID = (int)cmd.Parameters["@LocationId"].Value;
-            DeskmanagerID = (int)cmd.Parameters["@DeskManagerId"].Value;
-            SalespersonID = (int)cmd.Parameters["@SalespersonId"].Value;
-
-            dbConn.Close();
+                // Each cast expects the procedure to set every output. A DBNull in any of them makes
+                // the cast throw, and the connection is closed all the same.
+                DealerID = (string)cmd.Parameters["@DealerId"].Value;
+                LocationID = (int)cmd.Parameters["@LocationId"].Value;
+                DeskmanagerID = (int)cmd.Parameters["@DeskManagerId"].Value;
+                SalespersonID = (int)cmd.Parameters["@SalespersonId"].Value;
+            }
+            finally
+            {
+                dbConn.Close();
+            }
         }
 
 
@@ -388,15 +393,20 @@ namespace GalmeLix.CallParsers
             cmd.Parameters.Add(new SqlParameter("@CustomerId", System.Data.SqlDbType.Int));
             cmd.Parameters["@CustomerId"].Direction = System.Data.ParameterDirection.Output;
 
-            //Execute the stored procedure
-            cmd.ExecuteNonQuery();
+            try
+            {
+                //Execute the stored procedure
+                cmd.ExecuteNonQuery();
 
 
-            // The lookup works despite the lowercase name because SqlParameterCollection matches
-            // parameter names without regard to case.
-            call.Customer.CustomerId = (int)cmd.Parameters["@customerid"].Value;
-
-            cmd.Connection.Close();
+                // The lookup works despite the lowercase name because SqlParameterCollection matches
+                // parameter names without regard to case.
+                call.Customer.CustomerId = (int)cmd.Parameters["@customerid"].Value;
+            }
+            finally
+            {
+                cmd.Connection.Close();
+            }
         }
 
         #endregion

@@ -31,7 +31,7 @@ namespace GalmeLix.Tests
             Assert.Equal("Springfield", c.buyerCity);
             Assert.Equal("IL", c.buyerState);
             Assert.Equal("62701", c.buyerZip);
-            Assert.Equal("CallSourceCall Event: Sales Line<BR/>Call Label: <BR/>Toll Free# 800-555-1212<BR/>Call Duration: 42", c.Comments);
+            Assert.Equal("CallSource<BR/>Call Event: Sales Line<BR/>Toll Free# 800-555-1212<BR/>Call Duration: 42", c.Comments);
         }
 
         [Fact]
@@ -51,7 +51,7 @@ namespace GalmeLix.Tests
             Assert.Equal("Bob", c.buyerLastName);
             Assert.Equal("5552223333", c.buyerPhone);
             Assert.Equal("5 Oak Ave Suite 4", c.buyerMailingAddress);
-            Assert.Equal("TracCall Event: Radio Ad<BR/>Call Label: Radio Ad<BR/>Toll Free# 888-555-0000<BR/>Redirect # 555-444-3333<BR/>Call Duration: 120", c.Comments);
+            Assert.Equal("Trac<BR/>Call Event: Radio Ad<BR/>Call Label: Radio Ad<BR/>Toll Free# 888-555-0000<BR/>Redirect # 555-444-3333<BR/>Call Duration: 120", c.Comments);
         }
 
         [Fact]
@@ -67,7 +67,26 @@ namespace GalmeLix.Tests
             Assert.Equal("http://who.example/rec/9", c.callURL);
             Assert.Equal("5557778888", c.buyerLastName);
             Assert.Equal("5557778888", c.buyerPhone);
-            Assert.Equal("WhosCallingCall Event: Service Line<BR/>Call Label: Service Dept<BR/>Toll Free# 800-999-8888<BR/>Redirect # 555-111-2222<BR/>Call Duration: 15", c.Comments);
+            Assert.Equal("WhosCalling<BR/>Call Event: Service Line<BR/>Call Label: Service Dept<BR/>Toll Free# 800-999-8888<BR/>Redirect # 555-111-2222<BR/>Call Duration: 15", c.Comments);
+        }
+
+        [Fact]
+        public void AmpersandsComeBackInEveryField()
+        {
+            CustomerInfo c = Parse(Leads.Trac().Replace("<vendorname>Oak Autos", "<vendorname>Oak &amp; Sons AT&T")
+                .Replace("<name part=\"first\">Bob", "<name part=\"first\">Bob & Sue"));
+
+            Assert.Equal("Oak & Sons AT&T", c.dealerName);
+            Assert.Equal("Bob & Sue", c.buyerLastName);
+            Assert.Equal("http://trac.example/r?a=1&b=2", c.callURL);
+        }
+
+        [Fact]
+        public void ZeroOrMissingDurationIsAnInitialCall()
+        {
+            Assert.Null(Parse(Leads.Trac()).parseStatus);
+            Assert.Equal("InitialCall", Parse(Leads.Trac().Replace("<duration>120</duration>", "<duration>0</duration>")).parseStatus);
+            Assert.Equal("InitialCall", Parse(Leads.Trac().Replace("<duration>120</duration>", "")).parseStatus);
         }
 
         [Fact]
@@ -168,8 +187,11 @@ namespace GalmeLix.Tests
         public void PendingTransactionsAndDealerInfoAreRead()
         {
             int call = Database.RecordTransaction("pending call", Db.Connection());
-            Database.IgnoreCall(call, "test", Db.Connection());
-            Assert.Contains(Database.GetCallTransactions(Db.Connection()).Select(), r => (int)r["CallTransactionID"] == call);
+            int ignored = Database.RecordTransaction("ignored call", Db.Connection());
+            Database.IgnoreCall(ignored, "test", Db.Connection());
+            DataRow[] pending = Database.GetCallTransactions(Db.Connection()).Select();
+            Assert.Contains(pending, r => (int)r["CallTransactionID"] == call);
+            Assert.DoesNotContain(pending, r => (int)r["CallTransactionID"] == ignored);
 
             Db.Exec("INSERT INTO CallDealerConfiguration (DealerAccount, DealerName, Provider, DealerID, Enabled) VALUES ('GD-1', 'Gen', 'Trac', 'GEN', 1)");
             Db.Exec("INSERT INTO CallDealerConfiguration (DealerAccount, DealerName, Provider, RedirectPhoneNumber, DealerID, Enabled) VALUES ('GD-1', 'Gen', 'Trac', '5550001111', 'RED', 1)");

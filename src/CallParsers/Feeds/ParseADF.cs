@@ -34,12 +34,12 @@ namespace GalmeLix.CallParsers.Feeds
             // has to run before the bare "]]>" removal below.
             calldata = calldata.Replace(">]]>", ">");
 
-            // Once every bare "]]>" is gone, the three indented variants below no longer match
-            // anything.
-            calldata = calldata.Replace("]]>", "");
+            // The indented closers go before the bare "]]>", which would leave their padding
+            // behind.
             calldata = calldata.Replace("                                ]]> ", "");
             calldata = calldata.Replace("      ]]> ", "");
             calldata = calldata.Replace("\t\t\t\t]]>", "");
+            calldata = calldata.Replace("]]>", "");
 
             // " ;amp; " is a space and then amp and then space...
             calldata = calldata.Replace(" & ", " ;amp; ");
@@ -63,6 +63,8 @@ namespace GalmeLix.CallParsers.Feeds
             calldata = calldata.Replace("-6:00", "");
             calldata = calldata.Replace("-05:00", "");
             calldata = calldata.Replace("-5:00", "");
+            calldata = calldata.Replace("-04:00", "");
+            calldata = calldata.Replace("-4:00", "");
             calldata = calldata.Replace(".0000000", "");
             // With the DTD reference removed and XmlResolver set to null, loading never fetches an
             // external document.
@@ -210,8 +212,8 @@ namespace GalmeLix.CallParsers.Feeds
                     if (splitValue.IndexOf("Audio loc") > -1)
                     {
                         callPath = splitValue.Replace("Audio location: ", "");
-                        // Restores ampersands that the cleanup turned into "!amp!" so query
-                        // strings in the URL work again.
+                        // GetValueFromXml has already turned "!amp!" back into "&", so query
+                        // strings in the URL work.
                         callPath = callPath.Replace("!amp!", "&");
                     }
 
@@ -294,7 +296,7 @@ namespace GalmeLix.CallParsers.Feeds
             // Call durations in the IA reports calls as INITIAL_CALL 
             // (or other status where isCall=1) if the call duration 
             // (or call length, or whatever it gets called) is 0 or NULL.
-            if ( customer.callDuration == null ) {
+            if ( customer.callDuration == null || customer.callDuration.Trim() == "" || customer.callDuration.Trim() == "0" ) {
                 customer.parseStatus = "InitialCall";            
             }
 
@@ -435,16 +437,15 @@ namespace GalmeLix.CallParsers.Feeds
             customer.buyerZip = GetValueFromXml(docSource, "/adf/prospect/customer/contact/address/postalcode");
             if (debug) { Console.WriteLine("ZIP: " + customer.buyerZip); }
 
-            // No separator follows the provider, so the text reads like "ProviderCall Event: ...".
+            // Each line after the provider starts with a <BR/>, as in "Provider<BR/>Call Event: ...".
             customer.Comments = string.Format("{0}",customer.provider);
 
             if (customer.callEvent != null && customer.callEvent.Trim() != "")
             {
-                customer.Comments = customer.Comments + "Call Event: " + customer.callEvent;
+                customer.Comments = customer.Comments + "<BR/>Call Event: " + customer.callEvent;
             }
 
-            // The label is appended even when empty, because only null is checked.
-            if (customer.callServiceLabel != null)
+            if (customer.callServiceLabel != null && customer.callServiceLabel != "")
             {
                 customer.Comments = customer.Comments + "<BR/>Call Label: " + customer.callServiceLabel;
             }
@@ -534,7 +535,8 @@ namespace GalmeLix.CallParsers.Feeds
         {
             XmlNode node;
             GetValueFromXml(doc, xPathQuery, out node);
-            return node == null ? "" : node.InnerText;
+            // the ampersands that Parse marked before loading come back in every value
+            return node == null ? "" : node.InnerText.Replace(";amp;", "&").Replace("!amp!", "&");
         }
 
         /// <summary>
