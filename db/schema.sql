@@ -158,7 +158,7 @@ create table Trades (CustomerID int, TradeNum int, VIN varchar(17), Year varchar
 create table Purchases (CustomerID int, VIN varchar(17));
 create table NewVehicles (VehicleID serial primary key, VIN varchar(17));
 create table ServiceVehicles (CustomerID int, VehicleID int);
-create table LicenseImages (CustomerID int, LicenseImage bytea);
+create table LicenseImages (LicenseImageID serial primary key, CustomerID int, LicenseImage bytea);
 -- Held in the Images database on SQL Server; the stand-in reads Images.dbo.X as dbo.X.
 create table LicenseImages_AdditionalImages (CustomerID int, FaceImage bytea, CoBuyer int);
 

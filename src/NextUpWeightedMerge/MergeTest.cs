@@ -77,7 +77,7 @@ namespace GalmeLix.NextUpWeightedMerge
 			daCustMatchesForLastName.SelectCommand.Parameters.Add(new SqlParameter("@emailaddress", custToMatch.BuyerEmailAddress));
 			daCustMatchesForLastName.SelectCommand.CommandType = CommandType.StoredProcedure;
 			// CommandTimeout is in seconds.
-			daCustMatchesForLastName.SelectCommand.CommandTimeout = 60000;
+			daCustMatchesForLastName.SelectCommand.CommandTimeout = 60;
 			DataSet dsCustMatchesForLastName = new DataSet();
 			daCustMatchesForLastName.Fill(dsCustMatchesForLastName, "customers_lastname");
 
@@ -148,7 +148,7 @@ namespace GalmeLix.NextUpWeightedMerge
 					}
 					// One differing word is allowed. For example, "12 main st" vs "12 mian st" has
 					// 2 of 3 words equal, and 2 >= 3 - 1, so it scores.
-					if(matchCounter >= (xArray.Length - 1) && custX.Address.ToString() != "") {
+					if(matchCounter >= (xArray.Length - 1) && matchCounter > 0 && custX.Address.ToString() != "") {
 						retWeights.Address = defaultWeights.Address;
 						retWeights.ArySummary[2] = 1;
 					}

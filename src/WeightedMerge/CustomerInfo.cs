@@ -621,14 +621,13 @@ SELECT DISTINCT VIN FROM purchases WHERE customerid = @customerid
 
         /// <summary>
         /// Returns the second LicenseImage row for the customer, or null when there are fewer than
-        /// two. The query has no ORDER BY, so which row comes second is whatever order the server
-        /// returns.
+        /// two. Rows come in the order they were stored, so the buyer's image is first.
         /// </summary>
         private static byte[] SetCoBuyerLicenseImage(int customerId)
         {
             DBConnection dbc = new DBConnection();
             System.Data.SqlClient.SqlConnection conn = dbc.Connection;
-            System.Data.SqlClient.SqlDataAdapter da = new SqlDataAdapter("SELECT LicenseImage FROM LicenseImages WHERE customerid = @customerid", conn);
+            System.Data.SqlClient.SqlDataAdapter da = new SqlDataAdapter("SELECT LicenseImage FROM LicenseImages WHERE customerid = @customerid ORDER BY LicenseImageID", conn);
             da.SelectCommand.Parameters.AddWithValue("@customerid", customerId);
 
             DataTable licenseImagesDT = new DataTable();
@@ -652,13 +651,13 @@ SELECT DISTINCT VIN FROM purchases WHERE customerid = @customerid
 
         /// <summary>
         /// Returns the first LicenseImage row for the customer, or null when there is none. It uses
-        /// the same query as the co-buyer method, so the two images come from one ordered result.
+        /// the same ordered query as the co-buyer method, so the two images never swap.
         /// </summary>
         private static byte[] SetBuyerLicenseImage(int customerId)
         {
             DBConnection dbc = new DBConnection();
             System.Data.SqlClient.SqlConnection conn = dbc.Connection;
-            System.Data.SqlClient.SqlDataAdapter da = new SqlDataAdapter("SELECT LicenseImage FROM LicenseImages WHERE customerid = @customerid", conn);
+            System.Data.SqlClient.SqlDataAdapter da = new SqlDataAdapter("SELECT LicenseImage FROM LicenseImages WHERE customerid = @customerid ORDER BY LicenseImageID", conn);
             da.SelectCommand.Parameters.AddWithValue("@customerid", customerId);
 
             DataTable licenseImagesDT = new DataTable();

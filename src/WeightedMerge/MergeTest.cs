@@ -102,7 +102,7 @@ namespace GalmeLix.WeightedMerge
 				lastNameAdapter.SelectCommand.Parameters.Add(new SqlParameter("@dealerid", custToMatch.DealerId));
 				lastNameAdapter.SelectCommand.Parameters.Add(new SqlParameter("@emailaddress", custToMatch.EmailAddress));
 				lastNameAdapter.SelectCommand.CommandType = CommandType.StoredProcedure;
-				lastNameAdapter.SelectCommand.CommandTimeout = 60000;
+				lastNameAdapter.SelectCommand.CommandTimeout = 60;
 				lastNameAdapter.Fill(ds, "customers_lastname");
 				if(ds.Tables["customers_lastname"].Rows.Count > 0)
 				{
@@ -182,7 +182,7 @@ namespace GalmeLix.WeightedMerge
 						}
 					}
 
-					if(sameCount >= (theAddrX.Length -1)   )
+					if(sameCount >= (theAddrX.Length -1) && sameCount > 0)
 					{
 						// give the sameWeight, if it has all but one the same
 						rtn.Address = defaultWeights.Address;

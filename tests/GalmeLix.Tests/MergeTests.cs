@@ -40,8 +40,10 @@ namespace GalmeLix.Tests
             Db.Exec("INSERT INTO Purchases (CustomerID, VIN) VALUES (@p0, 'VINPURCHASE1')", me);
             int vehicle = Db.Insert("INSERT INTO NewVehicles (VIN) VALUES ('VINSERVICE1')");
             Db.Exec("INSERT INTO ServiceVehicles (CustomerID, VehicleID) VALUES (@p0, @p1)", me, vehicle);
-            Db.Exec("INSERT INTO LicenseImages (CustomerID, LicenseImage) VALUES (@p0, @p1)", other, new byte[] { 1, 2 });
+            int buyerImage = Db.Insert("INSERT INTO LicenseImages (CustomerID, LicenseImage) VALUES (@p0, @p1)", other, new byte[] { 0 });
             Db.Exec("INSERT INTO LicenseImages (CustomerID, LicenseImage) VALUES (@p0, @p1)", other, new byte[] { 3 });
+            // the buyer's licence scanned again: it stays the buyer's
+            Db.Exec("UPDATE LicenseImages SET LicenseImage = @p0 WHERE LicenseImageID = @p1", new byte[] { 1, 2 }, buyerImage);
             Db.Exec("INSERT INTO LicenseImages_AdditionalImages (CustomerID, FaceImage, CoBuyer) VALUES (@p0, @p1, 0)", other, new byte[] { 4 });
             Db.Exec("INSERT INTO LicenseImages_AdditionalImages (CustomerID, FaceImage, CoBuyer) VALUES (@p0, @p1, 1)", other, new byte[] { 5 });
 
