@@ -144,8 +144,9 @@ namespace GalmeLix
 		public byte[] Reconstruct(byte[] originalFile, byte[] diffedFile, long validCRC)
 		{
 			// Latin-1 maps each byte to one character and back, so bytes above 127 come through as they are.
-			string[] origFile = Encoding.GetEncoding("ISO-8859-1").GetString(originalFile).Split(new char[] {'\n'});
-			string[] diffFile = Encoding.GetEncoding("ISO-8859-1").GetString(diffedFile).Split(new char[] {'\n'});
+			Encoding latin1 = Encoding.GetEncoding("ISO-8859-1");
+			string[] origFile = latin1.GetString(originalFile).Split(new char[] {'\n'});
+			string[] diffFile = latin1.GetString(diffedFile).Split(new char[] {'\n'});
 
 			ArrayList origFileArray = new ArrayList(origFile);
 			ArrayList diffFileArray = new ArrayList(diffFile);
@@ -214,7 +215,7 @@ namespace GalmeLix
 				throw new InvalidCRCReconstructionException();
 			}
 
-			return Encoding.GetEncoding("ISO-8859-1").GetBytes(final);
+			return latin1.GetBytes(final);
 		}
 
 		private Change GetChange(ArrayList diffs)

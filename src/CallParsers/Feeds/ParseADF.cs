@@ -211,10 +211,9 @@ namespace GalmeLix.CallParsers.Feeds
 
                     if (splitValue.IndexOf("Audio loc") > -1)
                     {
-                        callPath = splitValue.Replace("Audio location: ", "");
-                        // GetValueFromXml has already turned "!amp!" back into "&", so query
+                        // GetValueFromXml has already turned the ampersands back, so query
                         // strings in the URL work.
-                        callPath = callPath.Replace("!amp!", "&");
+                        callPath = splitValue.Replace("Audio location: ", "");
                     }
 
                     if (splitValue.IndexOf("Toll free") > -1)
