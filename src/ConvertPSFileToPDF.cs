@@ -32,13 +32,14 @@ namespace GalmeLix
                 // PDF compatibility level 1.2, quiet and batch mode, so the process exits without
                 // waiting for input.
                 gsprocessinfo.Arguments = String.Format("-dCompatibilityLevel=1.2 -q -dSAFER -dNOPAUSE -dBATCH -sDEVICE=pdfwrite -sOutputFile=\"{0}\" -c .setpdfwrite -f \"{1}\"", StripQuotes(outputFileName), StripQuotes(inputFileName));
-                Process gsprocess = Process.Start(gsprocessinfo);
-                // What Ghostscript writes is read off before waiting, so a full pipe can't stall it;
-                // a failed conversion throws.
-                string gsoutput = gsprocess.StandardOutput.ReadToEnd();
-                gsprocess.WaitForExit();
-                if (gsprocess.ExitCode != 0) {
-                    throw new Exception("GhostScript failed: " + gsoutput);
+                using (Process gsprocess = Process.Start(gsprocessinfo)) {
+                    // What Ghostscript writes is read off before waiting, so a full pipe can't stall it;
+                    // a failed conversion throws.
+                    string gsoutput = gsprocess.StandardOutput.ReadToEnd();
+                    gsprocess.WaitForExit();
+                    if (gsprocess.ExitCode != 0) {
+                        throw new Exception("GhostScript failed: " + gsoutput);
+                    }
                 }
             }
 

@@ -82,7 +82,7 @@ namespace GalmeLix
 		}
 		public DBConnection(DBConnectionType RequestedType, string ConnectionString)
 		{
-			ConnType = RequestedType;
+			_connType = RequestedType;
 			this._connString = ConnectionString;
 		}
 	}

@@ -121,11 +121,11 @@ namespace GalmeLix
 
             string newcontent = "";
             if (!string.IsNullOrEmpty(holdbody) && holdbody != "")
-                newcontent = StripHTML("<div>" + Content + " " + holdbody + "</div>");
+                newcontent = "<div>" + Content + " " + holdbody + "</div>";
             else
-                newcontent = StripHTML("<div>" + Content + "</div>");
+                newcontent = "<div>" + Content + "</div>";
+            newcontent = StripHTML(newcontent.Replace("&rsquo;", "'"));
             newcontent = newcontent.Replace("&", " ");
-            newcontent = newcontent.Replace("&rsquo;", "'");
             string[] splitcontent = newcontent.Split(' ');
             
             DataSet dsSpamWords = GetSpamWords(false);
