@@ -14,8 +14,9 @@ TDS_PORT=${TDS_PORT:-14330}
 SIGNIN_PORT=${SIGNIN_PORT:-18080}
 mkdir -p "$run"
 
-stop() { [ -f "$run/$1.pid" ] && kill "$(cat "$run/$1.pid")" 2>/dev/null || true; rm -f "$run/$1.pid"; }
-stop sqlserver; stop fileprocessor; stop signin
+# A pid file left from a run before a reboot may name another process now: kill only our own.
+stop() { [ -f "$run/$1.pid" ] && grep -qa "$2" "/proc/$(cat "$run/$1.pid")/cmdline" 2>/dev/null && kill "$(cat "$run/$1.pid")" || true; rm -f "$run/$1.pid"; }
+stop sqlserver SqlServer.dll; stop fileprocessor RemoteFileProcessor.exe; stop signin signin_server.py
 
 # PostgreSQL won't run as root: the cluster belongs to the postgres user.
 pgbin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -n 1)
@@ -24,7 +25,9 @@ if [ ! -f "$PGDATA/PG_VERSION" ]; then
   su postgres -c "$pgbin/initdb -D $PGDATA -A trust -U postgres" > "$run/initdb.log"
 fi
 chown postgres "$run"
-if ! su postgres -c "$pgbin/pg_ctl -D $PGDATA status" > /dev/null; then
+# Ask the port, not postmaster.pid: after a reboot its pid may belong to another process.
+if ! "$pgbin/pg_isready" -q -h 127.0.0.1 -p "$PG_PORT"; then
+  rm -f "$PGDATA/postmaster.pid" "/tmp/.s.PGSQL.$PG_PORT.lock"
   su postgres -c "$pgbin/pg_ctl -D $PGDATA -l $run/postgres.log -w -o '-p $PG_PORT -k /tmp -c listen_addresses=127.0.0.1' start" > /dev/null
 fi
 psql=(psql -q -h 127.0.0.1 -p "$PG_PORT" -U postgres -v ON_ERROR_STOP=1)
