@@ -50,17 +50,10 @@ namespace GalmeLix
 
                 return optionValue;
             }
-            catch (Exception ex)
-            {
-                dbConnection.Close();
-                throw;
-            }
             finally
             {
                 dbConnection.Close();
             }
-
-            return optionValue;
         }
 
         #endregion
@@ -99,17 +92,17 @@ namespace GalmeLix
         /// <returns>An integer depending on the valye of the integer option</returns>
         public static int GetDealerOptionAsInt(OptionDefinitions OptionKey, int DealerId)
         {
-            string optoinString = GetDealerOption(OptionKey, DealerId);
+            string optionString = GetDealerOption(OptionKey, DealerId);
 
             try
             {
                 // Convert.ToInt32 turns null into 0, while "" or non-numeric text throws and is
                 // rethrown as ArgumentException.
-                return Convert.ToInt32(optoinString);
+                return Convert.ToInt32(optionString);
             }
             catch (Exception ex)
             {
-                throw new ArgumentException(String.Format("Option {0} is not an int", OptionKey), optoinString);
+                throw new ArgumentException(String.Format("Option {0} is not an int", OptionKey), optionString);
             }
         }
 
@@ -205,11 +198,6 @@ namespace GalmeLix
 
                 dbConnection.Close();
             }
-            catch (Exception ex)
-            {
-                dbConnection.Close();
-                throw;
-            }
             finally
             {
                 dbConnection.Close();
@@ -250,11 +238,6 @@ namespace GalmeLix
                 cmd.ExecuteNonQuery();
 
                 dbConnection.Close();
-            }
-            catch (Exception ex)
-            {
-                dbConnection.Close();
-                throw;
             }
             finally
             {
