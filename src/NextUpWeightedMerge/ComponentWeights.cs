@@ -30,8 +30,6 @@ namespace GalmeLix.NextUpWeightedMerge
         public string[] SummaryTypeString = new string[(int)SummaryType.Max]{"Email","LastName", "Address","Phone","FirstName"};
         private int[] _arySummary = new int[(int)SummaryType.Max];
 
-        private string _weightSummaryString;
-
         public ComponentWeights()
         {
             // Do nothing
@@ -98,11 +96,11 @@ namespace GalmeLix.NextUpWeightedMerge
             get
             {
                 string sSummary = "";
-                for (SummaryType enumSummaryType = SummaryType.EmailAddress; (int)enumSummaryType < (int)SummaryType.Max; enumSummaryType++)
+                for (SummaryType enumSummaryType = SummaryType.EmailAddress; enumSummaryType < SummaryType.Max; enumSummaryType++)
                 {
                     if (_arySummary[(int)enumSummaryType] == 1)
                     {
-                        sSummary += "," + SummaryTypeString[(int)enumSummaryType].ToString();
+                        sSummary += "," + SummaryTypeString[(int)enumSummaryType];
                     }
                 }
                 return sSummary.TrimStart(',');

@@ -108,30 +108,30 @@ namespace GalmeLix.NextUpWeightedMerge
 		{
 			ComponentWeights retWeights = new ComponentWeights();
 			// EmailAddress
-			if(custX.BuyerEmailAddress.ToLower() == custY.BuyerEmailAddress.ToLower() && custX.BuyerEmailAddress.ToString() != "") {
+			if(custX.BuyerEmailAddress.ToLower() == custY.BuyerEmailAddress.ToLower() && custX.BuyerEmailAddress != "") {
 				retWeights.EmailAddress = defaultWeights.EmailAddress;
-				retWeights.ArySummary[0] = 1;
+				retWeights.ArySummary[(int)ComponentWeights.SummaryType.EmailAddress] = 1;
 			}
 			// LastName
-			if (custX.LastName.ToLower() == custY.LastName.ToLower() && custX.LastName.ToString() != "") {
+			if (custX.LastName.ToLower() == custY.LastName.ToLower() && custX.LastName != "") {
 				retWeights.LastName = defaultWeights.LastName;
-				retWeights.ArySummary[1] = 1;
+				retWeights.ArySummary[(int)ComponentWeights.SummaryType.LastName] = 1;
 			}
 
 			// FirstName
-			if (custX.FirstName.ToLower() == custY.FirstName.ToLower() && custX.FirstName.ToString() != "") {
+			if (custX.FirstName.ToLower() == custY.FirstName.ToLower() && custX.FirstName != "") {
 				// The first-name summary flag is set only when the last name also matches. The
 				// first-name weight is added either way.
-				if (custX.LastName.ToLower() == custY.LastName.ToLower() && custX.LastName.ToString() != "") {
-					retWeights.ArySummary[4] = 1;
+				if (custX.LastName.ToLower() == custY.LastName.ToLower() && custX.LastName != "") {
+					retWeights.ArySummary[(int)ComponentWeights.SummaryType.FirstName] = 1;
 				}
 				retWeights.FirstName = defaultWeights.FirstName;
 			}
 			
 			// Address
-			if(custX.Address.ToLower() == custY.Address.ToLower() && custX.Address.ToString() != "") {
+			if(custX.Address.ToLower() == custY.Address.ToLower() && custX.Address != "") {
 				retWeights.Address = defaultWeights.Address;
-				retWeights.ArySummary[2] = 1;
+				retWeights.ArySummary[(int)ComponentWeights.SummaryType.Address] = 1;
 			}
 			else {
 				// Words are compared by position after splitting on single spaces. Addresses with
@@ -148,9 +148,9 @@ namespace GalmeLix.NextUpWeightedMerge
 					}
 					// One differing word is allowed. For example, "12 main st" vs "12 mian st" has
 					// 2 of 3 words equal, and 2 >= 3 - 1, so it scores.
-					if(matchCounter >= (xArray.Length - 1) && matchCounter > 0 && custX.Address.ToString() != "") {
+					if(matchCounter >= (xArray.Length - 1) && matchCounter > 0 && custX.Address != "") {
 						retWeights.Address = defaultWeights.Address;
-						retWeights.ArySummary[2] = 1;
+						retWeights.ArySummary[(int)ComponentWeights.SummaryType.Address] = 1;
 					}
 				}
 			}
@@ -175,7 +175,7 @@ namespace GalmeLix.NextUpWeightedMerge
 			// PhoneNumber
 			if(custX.HomePhoneNumber == custY.HomePhoneNumber && custX.HomePhoneNumber.ToString() != "") {
 				retWeights.PhoneNumber = defaultWeights.PhoneNumber;
-				retWeights.ArySummary[3] = 1;
+				retWeights.ArySummary[(int)ComponentWeights.SummaryType.Phone] = 1;
 			}
 			// If either side has an empty phone, the phone weight is cleared. Only the weight is
 			// reset here; the summary flag set above is left as it is.
