@@ -53,12 +53,11 @@ namespace GalmeLix.WeightedMerge
             {
                 c.CustomerId = System.Convert.ToInt32(dr["customerid"]);
                 // Buyer and co-buyer license images come from the same query. The buyer image is
-                // the first row and the co-buyer image is the second, so the row order the
-                // database returns decides which image is which.
-                c.BuyerImage = SetBuyerLicenseImage(System.Convert.ToInt32(dr["customerid"]));
-                c.CoImage = SetCoBuyerLicenseImage(System.Convert.ToInt32(dr["customerid"]));
-                c.BuyerFaceImage = SetFaceImage(System.Convert.ToInt32(dr["customerid"]), false);
-                c.CoFaceImage = SetFaceImage(System.Convert.ToInt32(dr["customerid"]), true);
+                // the first row and the co-buyer image is the second, in the order they were stored.
+                c.BuyerImage = GetBuyerLicenseImage(System.Convert.ToInt32(dr["customerid"]));
+                c.CoImage = GetCoBuyerLicenseImage(System.Convert.ToInt32(dr["customerid"]));
+                c.BuyerFaceImage = GetFaceImage(System.Convert.ToInt32(dr["customerid"]), false);
+                c.CoFaceImage = GetFaceImage(System.Convert.ToInt32(dr["customerid"]), true);
             }
             if (!(dr["Salesperson1id"] is System.DBNull))
             {
@@ -146,11 +145,6 @@ namespace GalmeLix.WeightedMerge
             if (!(dr["tmodelid"] is System.DBNull))
             {
                 c.TradeModel = System.Convert.ToInt32(dr["tmodelid"]);
-            }
-            // tyear is read twice and gives the same value both times.
-            if (!(dr["tyear"] is System.DBNull))
-            {
-                c.TradeYear = System.Convert.ToString(dr["tyear"]);
             }
             if (!(dr["buyerbirthdate"] is System.DBNull))
             {
@@ -623,7 +617,7 @@ SELECT DISTINCT VIN FROM purchases WHERE customerid = @customerid
         /// Returns the second LicenseImage row for the customer, or null when there are fewer than
         /// two. Rows come in the order they were stored, so the buyer's image is first.
         /// </summary>
-        private static byte[] SetCoBuyerLicenseImage(int customerId)
+        private static byte[] GetCoBuyerLicenseImage(int customerId)
         {
             DBConnection dbc = new DBConnection();
             System.Data.SqlClient.SqlConnection conn = dbc.Connection;
@@ -653,7 +647,7 @@ SELECT DISTINCT VIN FROM purchases WHERE customerid = @customerid
         /// Returns the first LicenseImage row for the customer, or null when there is none. It uses
         /// the same ordered query as the co-buyer method, so the two images never swap.
         /// </summary>
-        private static byte[] SetBuyerLicenseImage(int customerId)
+        private static byte[] GetBuyerLicenseImage(int customerId)
         {
             DBConnection dbc = new DBConnection();
             System.Data.SqlClient.SqlConnection conn = dbc.Connection;
@@ -681,11 +675,11 @@ SELECT DISTINCT VIN FROM purchases WHERE customerid = @customerid
         /// Reads the face image for the buyer or the co-buyer and returns the first matching row,
         /// or null when none matches.
         /// </summary>
-        private static byte[] SetFaceImage(int customerId, bool cobuyer)
+        private static byte[] GetFaceImage(int customerId, bool cobuyer)
         {
             var dbc = new DBConnection();
             var conn = dbc.Connection;
-            var da = new SqlDataAdapter();
+            SqlDataAdapter da;
             if (cobuyer)
             {
                 da = new SqlDataAdapter("SELECT FaceImage FROM Images.dbo.LicenseImages_AdditionalImages WHERE customerid = @customerid and CoBuyer = 1", conn);

@@ -51,7 +51,7 @@ namespace GalmeLix.WeightedMerge
 
 		public CustomerInfo[] MatchCustomers( CustomerInfo custToMatch )
 		{
-			ArrayList RESULTS1 = new ArrayList();
+			ArrayList matchedCustomers = new ArrayList();
 			//--- sortedlist is a list which is sorted by key collection 
 			// we use int score of the customer as the key, and customer id as value.
 			// so that the match which has the highest score will be the first matched.
@@ -87,7 +87,7 @@ namespace GalmeLix.WeightedMerge
 								maxScore = score;
 							}
 
-							RESULTS1.Add(theCust);
+							matchedCustomers.Add(theCust);
 						}
 					}
 				}
@@ -112,14 +112,14 @@ namespace GalmeLix.WeightedMerge
 						{
 							CustomerInfo theCust = CustomerInfo.MakeCustomerInfoFromRow(custToMatch.DealerId, row);
 							theCust.Weights = this.CompareRecords(custToMatch, theCust);
-							RESULTS1.Add(theCust);
+							matchedCustomers.Add(theCust);
 						}
 					}
 				}
 			}
-			RESULTS1.Sort(new CustomerInfoComparator());
+			matchedCustomers.Sort(new CustomerInfoComparator());
 
-			return (CustomerInfo[])RESULTS1.ToArray(typeof(CustomerInfo));
+			return (CustomerInfo[])matchedCustomers.ToArray(typeof(CustomerInfo));
 		}
 
 
