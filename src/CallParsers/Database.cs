@@ -300,7 +300,7 @@ namespace GalmeLix.CallParsers
         /// <param name="LastName"></param>
         /// <param name="DealerID"></param>
         /// <param name="conn">The SQL Connection</param>
-        /// <returns>The row ID of the inserted record</returns>
+        /// <returns>The number of employees updated</returns>
         public static int UpdateSalespersonAccount(
             string UserID,
             string FirstName,
@@ -320,13 +320,12 @@ namespace GalmeLix.CallParsers
             cmd.Parameters.Add(new SqlParameter("@LastName", LastName));
             cmd.Parameters.Add(new SqlParameter("@DealerID", DealerID));
 
-            // This holds the number of rows updated, not a row id. A value of 0 means no employee
-            // matched the name.
-            int rowId = cmd.ExecuteNonQuery();
+            // A value of 0 means no employee matched the name.
+            int rowsUpdated = cmd.ExecuteNonQuery();
 
             conn.Close();
 
-            return rowId;
+            return rowsUpdated;
         }
 
         /// <summary>

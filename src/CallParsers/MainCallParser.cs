@@ -92,9 +92,9 @@ namespace GalmeLix.CallParsers
 				else
 				{
 					// We need to update Names and create new employee accounts
-					int upte = Database.UpdateSalespersonAccount(call.Customer.UserID, call.Customer.SalespersonFirstName, call.Customer.SalespersonLastName, call.Customer.dealerId, conn);
+					int rowsUpdated = Database.UpdateSalespersonAccount(call.Customer.UserID, call.Customer.SalespersonFirstName, call.Customer.SalespersonLastName, call.Customer.dealerId, conn);
 
-					if(upte >= 1)
+					if(rowsUpdated >= 1)
 					{
 						DataTable empl_dt2 = Database.GetSalespersonInfo(call.Customer.UserID, call.Customer.dealerId, conn);
 

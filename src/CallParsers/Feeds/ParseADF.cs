@@ -76,7 +76,7 @@ namespace GalmeLix.CallParsers.Feeds
             CallLeadInfo callInfo = new CallLeadInfo("VOT", "ADF", calldata);
 
             CustomerInfo customer = callInfo.Customer;
-            if (debug) { Console.WriteLine("detail: " + calldata.ToString()); }
+            if (debug) { Console.WriteLine("detail: " + calldata); }
             XmlDocument docSource = new XmlDocument();
             docSource.XmlResolver = null;
             docSource.LoadXml(calldata);
@@ -326,9 +326,6 @@ namespace GalmeLix.CallParsers.Feeds
                 customer.callURL = callPath;                
             }
 
-            // This throws if callURL is still null, which happens when no provider flag matched.
-            customer.callURL = customer.callURL.Replace(";amp;", "&");
-                                 
             if (debug) { Console.WriteLine("Call Url:" + customer.callURL); }
 
             if (isCBService)
