@@ -15,7 +15,6 @@ namespace GalmeLix
     public class EmailSpamFlags
     {
         private int SpamScore = 10;
-        private bool SizeSpam;
         private double EmailKiloSize;
         private  double totalSize = 0;
         private int BodyChar;
@@ -237,11 +236,7 @@ namespace GalmeLix
             foreach (DataRow row in dbTable.Rows)
             {
 
-                ListItem imageRow = new ListItem();
-                totalSize = totalSize + ((double)Convert.ToDouble(row["Imagesize"]) / 1024);
-                double imSize = (double)Convert.ToDouble(row["Imagesize"]) / 1024;
-                imSize = Math.Round(imSize, 2);
-                
+                totalSize = totalSize + (Convert.ToDouble(row["Imagesize"]) / 1024);
 
             }
             
@@ -305,7 +300,7 @@ namespace GalmeLix
                 if (words.ToLower().IndexOf(word.ToLower()) > -1)
                 {
                     int gwordindex = words.ToLower().IndexOf(word.ToLower());
-                    int gwordlen = word.ToString().ToLower().Length;
+                    int gwordlen = word.ToLower().Length;
                     int beginspace = words.ToLower().LastIndexOf(" ", gwordindex) + 1;
                     int endspace = words.ToLower().IndexOf(" ", beginspace + gwordlen);
                     if (endspace < 0)
@@ -317,9 +312,9 @@ namespace GalmeLix
                     {
                         Spamchecking++;
                         if (LittleSpamFound == "")
-                            LittleSpamFound = word.ToString();
+                            LittleSpamFound = word;
                         else
-                            LittleSpamFound = LittleSpamFound + ", " + word.ToString();
+                            LittleSpamFound = LittleSpamFound + ", " + word;
                     }
                 }
             }
