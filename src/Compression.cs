@@ -24,7 +24,7 @@ namespace GalmeLix
         {
             MemoryStream mem = new MemoryStream(data);
             ZipInputStream stream = new ZipInputStream(mem);
-            ZipEntry ze = stream.GetNextEntry();
+            stream.GetNextEntry();
 			MemoryStream docData = new MemoryStream();
 			
 			byte[] buffer = new Byte[2048]; 
@@ -63,8 +63,7 @@ namespace GalmeLix
             mem.Finish();
             mem.Close();
 
-            byte[] result = ms.ToArray();
-            return result;
+            return ms.ToArray();
         }
 
         public static Stream CreateStreamFromData(byte[] data)
