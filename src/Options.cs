@@ -23,7 +23,7 @@ namespace GalmeLix
         private static string GetOption(OptionDefinitions OptionKey, int DealerId, int LocationId, int EmployeeId)
         {
             // A failed read throws to the caller once the connection is closed.
-            string optionValue = "";
+            string optionValue;
             // Each call creates its own DBConnection, so no connection is shared between option
             // reads.
             DBConnection cSql = new DBConnection();
